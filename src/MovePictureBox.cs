@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -67,8 +68,8 @@ namespace ImageStitcher
             // The slot stays within its container.
             int x = this.Left + e.X - downPoint.X;
             int y = this.Top + e.Y - downPoint.Y;
-            x = System.Math.Max(0, System.Math.Min(x, this.Parent.ClientSize.Width - this.Width));
-            y = System.Math.Max(0, System.Math.Min(y, this.Parent.ClientSize.Height - this.Height));
+            x = Math.Max(0, Math.Min(x, this.Parent.ClientSize.Width - this.Width));
+            y = Math.Max(0, Math.Min(y, this.Parent.ClientSize.Height - this.Height));
             this.Location = new Point(x, y);
         }
 

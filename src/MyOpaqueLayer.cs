@@ -15,12 +15,12 @@ namespace ImageStitcher
         private int alpha;
         private bool showLoadingImage;
 
-        public MyOpaqueLayer(int Alpha, bool IsShowLoadingImage)
+        public MyOpaqueLayer(int alpha, bool showLoadingImage)
         {
             this.SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.BackColor = Color.Transparent;
-            alpha = Alpha;
-            showLoadingImage = IsShowLoadingImage;
+            this.alpha = alpha;
+            this.showLoadingImage = showLoadingImage;
         }
 
         protected override void OnPaint(PaintEventArgs e)

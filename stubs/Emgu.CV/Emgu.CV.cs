@@ -2,6 +2,7 @@
 // Debian's OpenCV through the shim in cvstitch.cpp.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
@@ -137,15 +138,17 @@ namespace Emgu.CV.Stitching
             List<Image<Bgr, byte>> list = images.Images;
             int[] widths = new int[list.Count];
             int[] heights = new int[list.Count];
-            List<byte> pixels = new List<byte>();
+            byte[] pixels = new byte[list.Sum(image => image.Data.Length)];
+            int offset = 0;
             for (int i = 0; i < list.Count; i++)
             {
                 widths[i] = list[i].Width;
                 heights[i] = list[i].Height;
-                pixels.AddRange(list[i].Data);
+                Buffer.BlockCopy(list[i].Data, 0, pixels, offset, list[i].Data.Length);
+                offset += list[i].Data.Length;
             }
             int width, height;
-            IntPtr pano = cvstitch_stitch(list.Count, pixels.ToArray(), widths, heights, out width, out height);
+            IntPtr pano = cvstitch_stitch(list.Count, pixels, widths, heights, out width, out height);
             if (pano == IntPtr.Zero)
             {
                 return false;

@@ -283,6 +283,14 @@ namespace ImageStitcher
                 pixelFormat = c.PixelFormat;
                 HorizontalResolution = c.HorizontalResolution;
                 VerticalResolution = c.VerticalResolution;
+                // A resolution of 0, as Mono reads for a picture with none in its header, is
+                // written up to 96, the default screen resolution, and taken as 96.
+                if (HorizontalResolution == 0 || VerticalResolution == 0)
+                {
+                    HorizontalResolution = HorizontalResolution == 0 ? 96 : HorizontalResolution;
+                    VerticalResolution = VerticalResolution == 0 ? 96 : VerticalResolution;
+                    c.SetResolution(HorizontalResolution, VerticalResolution);
+                }
                 // Resolutions above 300 are written down to 300 on the source bitmaps themselves
                 // before conversion. The values read first are put back on the result.
                 if (HorizontalResolution > 300)
@@ -349,6 +357,7 @@ namespace ImageStitcher
                     m_OpaqueLayer.Visible = false;
                 }));
                 System.Windows.Forms.MessageBox.Show("Montaging failed. Error picturs order, no overlapping, or oversized pictures！", "System Notification！");
+                return;
             }
             finally
             {

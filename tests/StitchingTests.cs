@@ -35,8 +35,10 @@ namespace ImageStitcher.Tests
             Ui.Until(() => Ui.Open<Frm_Screenshot>() != null);
 
             Bitmap pano = Ui.Open<Frm_Screenshot>().oldImg;
+            Assert.That(Ui.Messages, Is.Empty);
             Assert.That(pano.Width, Is.InRange(850, 950));
             Assert.That(pano.Height, Is.InRange(360, 440));
+            Assert.That(pano.HorizontalResolution, Is.GreaterThan(0));
             Assert.That(Ui.Get<MyOpaqueLayer>(f, "m_OpaqueLayer").Visible, Is.False);
             Assert.That(f.Visible, Is.False);
         }

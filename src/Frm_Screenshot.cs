@@ -302,8 +302,10 @@ namespace ImageStitcher
                 Rectangle rect = new Rectangle(new Point(Convert.ToInt32(myRectangle.Rect.X / multiple), Convert.ToInt32(myRectangle.Rect.Y / multiple)),
                     new Size(Convert.ToInt32(myRectangle.Rect.Width / multiple), Convert.ToInt32(myRectangle.Rect.Height / multiple)));
 
-                // Bitmap.Clone throws when the rectangle falls outside the image. Any exception is
-                // appended to error.txt and the window stays open.
+                // Each value is rounded on its own, so a frame at the picture's far edges can map
+                // a pixel or two past them: the rectangle is kept within the picture for Clone.
+                // Any exception is appended to error.txt and the window stays open.
+                rect.Intersect(new Rectangle(Point.Empty, oldImg.Size));
                 Bitmap bitmap = oldImg.Clone(rect, pixelFormat);
                 bitmap.SetResolution(HorizontalResolution, VerticalResolution);
                 fsave.Tag = this; fsave.Img = bitmap; fsave.Show();

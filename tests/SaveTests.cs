@@ -14,7 +14,7 @@ namespace ImageStitcher.Tests
         public void SetUp()
         {
             Ui.Reset();
-            crop = ScreenshotTests.Show();
+            crop = ScreenshotTests.Show(948, 474);
             Ui.Click(crop, "lab_Yes");
             save = Ui.Open<Frm_Save>();
         }

@@ -16,7 +16,12 @@ namespace ImageStitcher.Tests
         public void SetUp()
         {
             Ui.Reset();
-            s = Show();
+            Open(948, 474);
+        }
+
+        void Open(int width, int height)
+        {
+            s = Show(width, height);
             pb = Ui.Get<PictureBox>(s, "pic_resultImageBox");
             frame = Ui.Get<MyRectangle>(s, "myRectangle");
         }
@@ -25,12 +30,12 @@ namespace ImageStitcher.Tests
         public void TearDown() { Ui.CloseAll(); }
 
         /// <summary>
-        /// A 948x474 panorama at 96 dpi whose every pixel tells where it stands: red and green
-        /// are x and y modulo 256, blue counts the 256s.
+        /// A panorama at 96 dpi whose every pixel tells where it stands: red and green are x and
+        /// y modulo 256, blue counts the 256s.
         /// </summary>
-        internal static Frm_Screenshot Show()
+        internal static Frm_Screenshot Show(int width, int height)
         {
-            Bitmap pano = new Bitmap(948, 474, PixelFormat.Format24bppRgb);
+            Bitmap pano = new Bitmap(width, height, PixelFormat.Format24bppRgb);
             pano.SetResolution(96, 96);
             for (int x = 0; x < pano.Width; x++)
             {
@@ -105,6 +110,25 @@ namespace ImageStitcher.Tests
             Assert.That(corner.R + corner.B / 16 * 256, Is.EqualTo((int)Math.Round(5 / multiple)));
             Assert.That(corner.G + corner.B % 16 * 256, Is.EqualTo((int)Math.Round(5 / multiple)));
             Assert.That(s.Visible, Is.False);
+        }
+
+        [Test]
+        public void Confirm_WithTheFrameAtTheFarEdges_CropsUpToThePanoramasLastPixel()
+        {
+            // Shown 553 px wide, a 908x420 panorama is 256 px high, and each value of a frame at
+            // the bottom edge, rounded on its own, maps to 421 rows.
+            Open(908, 420);
+            Mouse("Move", MouseButtons.None, 100, 100);
+            Mouse("Down", MouseButtons.Left, 100, 100);
+            Mouse("Move", MouseButtons.Left, 110, 110);
+            Assert.That(new[] { frame.Rect.Right, frame.Rect.Bottom }, Is.EqualTo(new[] { pb.Width, pb.Height }));
+
+            Ui.Click(s, "lab_Yes");
+
+            Bitmap crop = Ui.Open<Frm_Save>().Img;
+            Color last = crop.GetPixel(crop.Width - 1, crop.Height - 1);
+            Assert.That(last.R + last.B / 16 * 256, Is.EqualTo(907));
+            Assert.That(last.G + last.B % 16 * 256, Is.EqualTo(419));
         }
 
         [Test]

@@ -29,10 +29,14 @@ namespace ImageStitcher
 
         /// <summary>
         /// Only moves over the form itself reach this handler, so dragging over a child control
-        /// does not move the window.
+        /// does not move the window. A move without the left button held starts no drag.
         /// </summary>
         private void FrmBase_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left)
+            {
+                return;
+            }
             ReleaseCapture();
             // Releasing capture first lets the system take over the mouse, and SC_MOVE plus
             // HTCAPTION starts the same move as dragging a title bar.

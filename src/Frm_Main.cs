@@ -57,22 +57,25 @@ namespace ImageStitcher
                 }
                 for (int i = 0; i < dialog.FileNames.Length; i++)
                 {
-                    using (FileStream stream = new FileStream(dialog.FileNames[i], FileMode.Open, FileAccess.Read))
+                    // One unreadable file aborts the whole batch, and images already added are
+                    // dropped with the form.
+                    try
                     {
-                        // One unreadable file aborts the whole batch, and images already added are
-                        // dropped with the form.
-                        try
+                        using (FileStream stream = new FileStream(dialog.FileNames[i], FileMode.Open, FileAccess.Read))
                         {
-                            Bitmap bmp = Image.FromStream(stream) as Bitmap;
+                            // A bitmap reads its stream for as long as it lives, so it gets a copy in
+                            // memory that is never closed.
+                            MemoryStream memory = new MemoryStream();
+                            stream.CopyTo(memory);
+                            Bitmap bmp = Image.FromStream(memory) as Bitmap;
                             stream.Close();
                             from1.images.Add(bmp);
                         }
-                        catch
-                        {
-                            MessageBox.Show("Invalid file！", "System Notification！");
-                            return;
-                        }
-
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Invalid file！", "System Notification！");
+                        return;
                     }
                 }
                 this.Hide();

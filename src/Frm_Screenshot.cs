@@ -108,7 +108,10 @@ namespace ImageStitcher
             changeSizeMode = false;
             moveMode = false;
             myRectangle.Draw(this.BackColor);
-            Ruler(15,15);
+            using (Graphics g = CreateGraphics())
+            {
+                Ruler(15, 15, g);
+            }
 
            
             UserParent = pic_resultImageBox.Parent;
@@ -224,6 +227,7 @@ namespace ImageStitcher
                         return;
                     }
 
+                    myRectangle.MainGraphics.Dispose();
                     myRectangle.MainGraphics = pic_resultImageBox.CreateGraphics();
                     changeSizeMode = false;
                     // Order matters: this Draw runs with the old X/Y and the one below with the
@@ -288,7 +292,10 @@ namespace ImageStitcher
             myRectangle.Draw(this.BackColor);
             this.pic_resultImageBox.Location = new Point(0, 0);
             this.Refresh();
-            Ruler(15, 15);
+            using (Graphics g = CreateGraphics())
+            {
+                Ruler(15, 15, g);
+            }
         }
 
         private void lab_Yes_Click(object sender, EventArgs e)
@@ -401,7 +408,7 @@ namespace ImageStitcher
 
             if(!isCm)
             {
-                cm = cm * 10;
+                cm = cm / 10;
             }
             return Math.Round(cm,2);
         }
@@ -419,7 +426,7 @@ namespace ImageStitcher
         Label label5;
 
         //测量图片
-        private void Ruler(int wSize, int ySize)
+        private void Ruler(int wSize, int ySize, Graphics g)
         {
 
             //ruler1.  X
@@ -449,18 +456,18 @@ namespace ImageStitcher
             wSize = wSize * 10;
             ySize = ySize * 10;
             // The rulers are drawn on the form surface, 20 px above and left of the panel, not on
-            // the picture box.
+            // the picture box, with g, which the caller owns.
             Point point = pan_Workbench.Location;
 
             //绘制水平和垂直线  
-            Graphics g = CreateGraphics();
             Pen pen = new Pen(Color.Red, 1);
+            Font zeroFont = new Font("Arial", 7);
+            Font font = new Font("Arial", 6);
+            SolidBrush brush = new SolidBrush(Color.Red);
             g.DrawLine(pen, new Point(point.X, point.Y - 20), new Point(point.X + pan_Workbench.Width, point.Y - 20));
             g.DrawLine(pen, new Point(point.X - 20, point.Y), new Point(point.X - 20, point.Y + pan_Workbench.Height));
-            g.DrawString("0", new Font("Arial", 7), new
-                SolidBrush(Color.Red), new PointF(point.X, point.Y - 20));
-            g.DrawString("0", new Font("Arial", 7), new
-                SolidBrush(Color.Red), new PointF(point.X - 20, point.Y));
+            g.DrawString("0", zeroFont, brush, new PointF(point.X, point.Y - 20));
+            g.DrawString("0", zeroFont, brush, new PointF(point.X - 20, point.Y));
             //绘制刻度  
             for (int i = 1; i <= wSize; i++)
             {
@@ -481,13 +488,11 @@ namespace ImageStitcher
 
                     if (isCm)
                     {
-                        g.DrawString((i).ToString(), new Font("Arial", 6), new
-                        SolidBrush(Color.Red), new PointF((point.X + Convert.ToInt32(i * WunitSize) - 3), point.Y - 12));
+                        g.DrawString((i).ToString(), font, brush, new PointF((point.X + Convert.ToInt32(i * WunitSize) - 3), point.Y - 12));
                     }
                     else
                     {
-                        g.DrawString((i / 10).ToString(), new Font("Arial", 6), new
-                         SolidBrush(Color.Red), new PointF((point.X + Convert.ToInt32(i * WunitSize) - 3), point.Y - 12));
+                        g.DrawString((i / 10).ToString(), font, brush, new PointF((point.X + Convert.ToInt32(i * WunitSize) - 3), point.Y - 12));
                     }
                 }
                 else
@@ -511,13 +516,11 @@ namespace ImageStitcher
                     g.DrawLine(pen, new Point(point.X - 27, point.Y + Convert.ToInt32(HunitSize * i)), new Point(point.X - 12, point.Y + Convert.ToInt32(HunitSize * i)));
                     if (isCm)
                     {
-                        g.DrawString((i).ToString(), new Font("Arial", 6), new
-                        SolidBrush(Color.Red), new PointF(point.X - 12, (point.Y + Convert.ToInt32(HunitSize * i) - 3)));
+                        g.DrawString((i).ToString(), font, brush, new PointF(point.X - 12, (point.Y + Convert.ToInt32(HunitSize * i) - 3)));
                     }
                     else
                     {
-                        g.DrawString((i / 10).ToString(), new Font("Arial", 6), new
-                       SolidBrush(Color.Red), new PointF(point.X - 12, (point.Y + Convert.ToInt32(HunitSize * i) - 3)));
+                        g.DrawString((i / 10).ToString(), font, brush, new PointF(point.X - 12, (point.Y + Convert.ToInt32(HunitSize * i) - 3)));
                     }
                 }
                 else
@@ -526,6 +529,10 @@ namespace ImageStitcher
                 }
                
             }
+            pen.Dispose();
+            zeroFont.Dispose();
+            font.Dispose();
+            brush.Dispose();
         }
 
 
@@ -622,9 +629,9 @@ namespace ImageStitcher
 
         private void Frm_Screenshot_Paint(object sender, PaintEventArgs e)
         {
-            // The rulers and frame are drawn straight onto the screen with CreateGraphics, so
-            // every paint of the form has to draw them again.
-            Ruler(15, 15);
+            // The rulers are drawn into the form's paint buffer and the frame straight onto the
+            // picture box, so every paint of the form has to draw them again.
+            Ruler(15, 15, e.Graphics);
             myRectangle.Draw(this.BackColor);
         }
 

@@ -23,7 +23,7 @@ namespace ImageStitcher
         private List<Bitmap> _images;
         /// <summary>
         /// Emgu copies of the inputs for one stitch attempt. Both the worker thread and the timeout
-        /// handler dispose and clear it.
+        /// handler dispose and clear it, each under its lock.
         /// </summary>
         private List<Image<Emgu.CV.Structure.Bgr, byte>> sourceImages = new List<Image<Emgu.CV.Structure.Bgr, byte>>();
         private MovePictureBox[] movePictureBoxs;
@@ -146,9 +146,10 @@ namespace ImageStitcher
             }
             using (Stitcher sticther = new Stitcher(false))
             using (Emgu.CV.Util.VectorOfMat imgVec = new Emgu.CV.Util.VectorOfMat())
+            using (Mat imgResult = new Mat())
+            using (Image<Bgr, byte> itemImage = new Image<Bgr, byte>(Item), oldImage = new Image<Bgr, byte>(oldImg))
             {
-                Mat imgResult = new Mat();
-                imgVec.Push<byte>(new Image<Bgr, byte>[] { new Image<Bgr, byte>(Item), new Image<Bgr, byte>(oldImg) });
+                imgVec.Push<byte>(new Image<Bgr, byte>[] { itemImage, oldImage });
                 bool key = sticther.Stitch(imgVec, imgResult);
                 if (key)
                 {
@@ -263,11 +264,14 @@ namespace ImageStitcher
                         // The abort surfaces in start as ThreadAbortException. Its finally block
                         // still disposes sourceImages.
                         th.Abort();
-                        foreach (Image<Bgr, byte> image in sourceImages)
+                        lock (sourceImages)
                         {
-                            image.Dispose();
+                            foreach (Image<Bgr, byte> image in sourceImages)
+                            {
+                                image.Dispose();
+                            }
+                            sourceImages.Clear();
                         }
-                        sourceImages.Clear();
                         System.Windows.Forms.MessageBox.Show("Timeout！", "System Notification！");
                     }));
                 }
@@ -292,7 +296,8 @@ namespace ImageStitcher
                     c.SetResolution(HorizontalResolution, VerticalResolution);
                 }
                 // Resolutions above 300 are written down to 300 on the source bitmaps themselves
-                // before conversion. The values read first are put back on the result.
+                // before conversion. The values read first are put back on them after it, so a
+                // retry reads them again, and on the result.
                 if (HorizontalResolution > 300)
                 {
                     c.SetResolution(300, c.VerticalResolution);
@@ -302,13 +307,14 @@ namespace ImageStitcher
                     c.SetResolution(c.HorizontalResolution, 300);
                 }
                 sourceImages.Add(new Image<Bgr, byte>(c));
+                c.SetResolution(HorizontalResolution, VerticalResolution);
             });
             try
             {
                 using (Stitcher sticther = new Stitcher(false))
                 using (Emgu.CV.Util.VectorOfMat imgVec = new Emgu.CV.Util.VectorOfMat())
+                using (Mat imgResult = new Mat())
                 {
-                    Mat imgResult = new Mat();
                     imgVec.Push<byte>(sourceImages.ToArray());
                     sticther.Stitch(imgVec, imgResult);
                     // Failure is detected by an empty result rather than by the return value of
@@ -362,11 +368,14 @@ namespace ImageStitcher
             finally
             {
                 // Runs on every path, including after the recursive retry and after an abort.
-                foreach (Image<Bgr, byte> image in sourceImages)
+                lock (sourceImages)
                 {
-                    image.Dispose();
+                    foreach (Image<Bgr, byte> image in sourceImages)
+                    {
+                        image.Dispose();
+                    }
+                    sourceImages.Clear();
                 }
-                sourceImages.Clear();
                 this.BeginInvoke(new Action(() =>
                 {
                     m_OpaqueLayer.Visible = false;
@@ -419,11 +428,25 @@ namespace ImageStitcher
             }
             for (int i = 0; i < ofd.FileNames.Length; i++)
             {
-                using (FileStream fs = new FileStream(ofd.FileNames[i], FileMode.Open, FileAccess.Read))
+                // An unreadable file is refused with the message that the main form gives, and
+                // the files before it stay.
+                try
                 {
-                    Bitmap bmp = Image.FromStream(fs) as Bitmap;
-                    fs.Close();
-                    SetImage(bmp);
+                    using (FileStream fs = new FileStream(ofd.FileNames[i], FileMode.Open, FileAccess.Read))
+                    {
+                        // A bitmap reads its stream for as long as it lives, so it gets a copy in
+                        // memory that is never closed.
+                        MemoryStream memory = new MemoryStream();
+                        fs.CopyTo(memory);
+                        Bitmap bmp = Image.FromStream(memory) as Bitmap;
+                        fs.Close();
+                        SetImage(bmp);
+                    }
+                }
+                catch
+                {
+                    System.Windows.Forms.MessageBox.Show("Invalid file！", "System Notification！");
+                    return;
                 }
             }
         }

@@ -66,20 +66,24 @@ namespace ImageStitcher.Tests
             Assert.That(main.Visible, Is.False);
         }
 
-        [TestCase(6, false, "Please select no more than 5 pictures！")]
-        [TestCase(1, true, "Invalid file！")]
-        public void AddPictures_RefusesTooManyOrUnreadable(int count, bool unreadable, string message)
+        [TestCase(6, "", "Please select no more than 5 pictures！")]
+        [TestCase(1, "garbled", "Invalid file！")]
+        [TestCase(1, "locked", "Invalid file！")]
+        public void AddPictures_RefusesTooManyOrUnreadable(int count, string unreadable, string message)
         {
             Frm_Main main = new Frm_Main();
             main.Show();
             string[] files = Pictures.Files(Enumerable.Range(0, count).Select(i => new Bitmap(8, 8)).ToArray());
-            if (unreadable)
+            if (unreadable == "garbled")
             {
                 File.WriteAllText(files[0], "not a picture");
             }
             Ui.Pick(files);
 
-            Ui.Click(main, "lab__AddImg");
+            using (unreadable == "locked" ? new FileStream(files[0], FileMode.Open, FileAccess.ReadWrite, FileShare.None) : null)
+            {
+                Ui.Click(main, "lab__AddImg");
+            }
 
             Assert.That(Ui.Messages, Is.EqualTo(new[] { message }));
             Assert.That(Ui.Open<Frm_Stitching>(), Is.Null);

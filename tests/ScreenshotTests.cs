@@ -54,14 +54,23 @@ namespace ImageStitcher.Tests
             Ui.Mouse(pb, what, button, x, y);
         }
 
-        [Test]
-        public void Load_FitsThePanorama_InsetsTheFrame_AndShowsItsSizeInCm()
+        [TestCase(948, 474)]
+        [TestCase(300, 150)]
+        public void Load_FitsThePanorama_PaintsTheRulers_InsetsTheFrame_AndShowsItsSizeInCm(int width, int height)
         {
+            // 300 px at 96 dpi are 7.94 cm, shown at more than 5 px a mm, so the rulers are in mm.
+            Open(width, height);
+            double cmPerPixel = 2.54 / 96;
+            Panel workbench = Ui.Get<Panel>(s, "pan_Workbench");
+            using (Bitmap painted = new Bitmap(s.Width, s.Height))
+            {
+                s.DrawToBitmap(painted, new Rectangle(Point.Empty, s.Size));
+                Assert.That(painted.GetPixel(workbench.Left + workbench.Width / 2, workbench.Top - 20).ToArgb(), Is.EqualTo(Color.Red.ToArgb()));
+            }
             Assert.That(pb.Height, Is.EqualTo(pb.Width / 2).Within(1));
             Assert.That(frame.Rect, Is.EqualTo(new Rectangle(5, 5, pb.Width - 15, pb.Height - 15)));
-            // 948 px at 96 dpi are 25.08 cm.
-            Assert.That(double.Parse(Ui.Get<TextBox>(s, "txt_Width").Text), Is.EqualTo(frame.Width * 25.08 / pb.Width).Within(0.01));
-            Assert.That(double.Parse(Ui.Get<TextBox>(s, "txt_Height").Text), Is.EqualTo(frame.Height * 12.54 / pb.Height).Within(0.01));
+            Assert.That(double.Parse(Ui.Get<TextBox>(s, "txt_Width").Text), Is.EqualTo(frame.Width * width * cmPerPixel / pb.Width).Within(0.01));
+            Assert.That(double.Parse(Ui.Get<TextBox>(s, "txt_Height").Text), Is.EqualTo(frame.Height * height * cmPerPixel / pb.Height).Within(0.01));
         }
 
         [Test]

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -69,15 +70,19 @@ namespace ImageStitcher.Tests
         }
 
         [Test]
-        public void AddPictures_UpToFiveInAll()
+        public void AddPictures_UpToFiveInAll_RefusingAnUnreadableFile()
         {
             Frm_Stitching f = Show(Pictures.Crops(0, 380));
             string[] files = Pictures.Files(Pictures.Crops(0, 100, 200, 300));
+            string garbled = Pictures.Files(new Bitmap(8, 8))[0];
+            File.WriteAllText(garbled, "not a picture");
             Ui.Pick(files);
+            Ui.Pick(garbled);
             Ui.Pick(files.Take(3).ToArray());
 
             Ui.Click(f, "lab_AddImg");
-            Assert.That(Ui.Messages, Is.EqualTo(new[] { "Please select at least five pictures at a time ！" }));
+            Ui.Click(f, "lab_AddImg");
+            Assert.That(Ui.Messages, Is.EqualTo(new[] { "Please select at least five pictures at a time ！", "Invalid file！" }));
             Assert.That(Boxes(f).Count(b => b.Visible), Is.EqualTo(2));
 
             Ui.Click(f, "lab_AddImg");

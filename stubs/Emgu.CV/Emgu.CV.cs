@@ -52,7 +52,7 @@ namespace Emgu.CV
     /// <summary>
     /// The stitching result; empty until a stitch succeeds.
     /// </summary>
-    public class Mat
+    public class Mat : IDisposable
     {
         internal int Width;
         internal int Height;
@@ -91,6 +91,11 @@ namespace Emgu.CV
             }
             bitmap.UnlockBits(bits);
             return data;
+        }
+
+        public void Dispose()
+        {
+            Data = null;
         }
     }
 }

@@ -128,23 +128,23 @@ namespace ImageStitcher
             // Scales the image to fit the picture box by its longer side. multiple is displayed
             // pixels per original pixel, e.g. a 2000x1000 image in the 474-wide box gives multiple
             // 0.237 and a 474x237 display.
-            oldpicWitch = (int)oldImg.Width;
-            oldpicHeight = (int)oldImg.Height;
-            decimal oP_width = (decimal)oldpicWitch;
-            decimal oP_height = (decimal)oldpicHeight;
+            oldpicWitch = oldImg.Width;
+            oldpicHeight = oldImg.Height;
+            decimal oP_width = oldpicWitch;
+            decimal oP_height = oldpicHeight;
 
             if(oldImg.Width >= oldImg.Height)
             {
-                multiple = (decimal)pic_resultImageBox.Width / (decimal)oldImg.Width;
-                  oP_height = (decimal)oldImg.Height * multiple;
-                  oP_width = (decimal)oldImg.Width * multiple;
+                multiple = (decimal)pic_resultImageBox.Width / oldImg.Width;
+                  oP_height = oldImg.Height * multiple;
+                  oP_width = oldImg.Width * multiple;
 
             }
             else
             {
-                multiple = (decimal)pic_resultImageBox.Height / (decimal)oldImg.Height;
-                oP_width = (decimal)oldpicWitch * multiple;
-                oP_height = (decimal)oldImg.Height * multiple;
+                multiple = (decimal)pic_resultImageBox.Height / oldImg.Height;
+                oP_width = oldpicWitch * multiple;
+                oP_height = oldImg.Height * multiple;
             }
 
             // From here on oldpicWitch and oldpicHeight hold the displayed size, not the image

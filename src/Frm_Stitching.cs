@@ -514,7 +514,7 @@ namespace ImageStitcher
             for (int j = 0; j < c; j++)
             {
                 widths[j] = newTotalw * oldProportions[j];
-                double changedRate = widths[j] / (double)movePictureBoxs[j].Width;
+                double changedRate = widths[j] / movePictureBoxs[j].Width;
                 int w = Convert.ToInt32(movePictureBoxs[j].Width * changedRate);
                 // Boxes are only ever shrunk here, never enlarged.
                 if (w < movePictureBoxs[j].Width)

@@ -74,9 +74,9 @@ namespace ImageStitcher
                 return;
             }
 
-            string path = Path.GetExtension(save.FileName);
+            string extension = Path.GetExtension(save.FileName);
             // Any extension other than .jpg, including .jpeg, is saved as BMP.
-            ImageFormat format = string.Equals(path, ".jpg", StringComparison.OrdinalIgnoreCase) ? ImageFormat.Jpeg : ImageFormat.Bmp;
+            ImageFormat format = string.Equals(extension, ".jpg", StringComparison.OrdinalIgnoreCase) ? ImageFormat.Jpeg : ImageFormat.Bmp;
 
             // Saves the full-size bitmap, not the scaled preview size.
             this.Pic_Main.Image.Save(save.FileName, format);

@@ -48,7 +48,7 @@ namespace ImageStitcher
         /// Marks that the reversed-order retry has been used, so start recurses at most once. It is
         /// reset on every Start click.
         /// </summary>
-        private bool isDouble;
+        private bool isRetried;
 
         public List<Bitmap> images
         {
@@ -236,7 +236,7 @@ namespace ImageStitcher
             }
             m_OpaqueLayer.Enabled = true;
             m_OpaqueLayer.Visible = true;
-            isDouble = false;
+            isRetried = false;
             // Lets the overlay paint before the worker thread starts.
             Application.DoEvents();
             images.Clear();
@@ -321,9 +321,9 @@ namespace ImageStitcher
                     // Stitch.
                     if (imgResult.Bitmap == null)
                     {
-                        if (!isDouble)
+                        if (!isRetried)
                         {
-                            isDouble = true;
+                            isRetried = true;
                             // Before the single retry, the inputs are freed and the order is
                             // reversed. The order stays reversed in images afterwards.
                             foreach (Image<Bgr, byte> image in sourceImages)
